@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class riudoibienmat : MonoBehaviour {
+	int i;
+	// Use this for initialization
+	void Start () {
+		// Lives 5 seconds plus the stored "doubleaxe" value (2 gives 7 s), or until the round
+		// ends.
+		i = 5 + PlayerPrefs.GetInt ("doubleaxe");
+		Invoke ("bien", i);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(timer.hetGio() || ten.hetTen() || coin.hetbom()){
+			Destroy(this.gameObject);
+		}
+	}
+
+	void bien(){
+		Destroy(this.gameObject);
+	}
+}

@@ -43,6 +43,7 @@ public class loadmenu : MonoBehaviour {
 		checkmute ();
 		checkweather ();
 		checkxmas ();
+		checkvibrate ();
 	}
 
 	public void end_newgame(){
@@ -227,10 +228,6 @@ public class loadmenu : MonoBehaviour {
 		GameObject.Find ("on_vibrate").transform.localScale = new Vector3 (1f, 1f, 1f);
 		PlayerPrefs.SetInt ("vibrate", 1);
 	}
-	/// <summary>
-	/// Start never calls this, so the vibrate button only shows its saved state when something else
-	/// calls it.
-	/// </summary>
 	public void checkvibrate(){
 		if (_vibrate == 0) {
 			GameObject.Find ("on_vibrate").transform.localScale = new Vector3 (0f, 0f, 0f);

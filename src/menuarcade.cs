@@ -25,6 +25,7 @@ public class menuarcade : MonoBehaviour {
 		best4 = PlayerPrefs.GetInt ("best_4");
 		best5 = PlayerPrefs.GetInt ("best_5");
 		best6 = PlayerPrefs.GetInt ("best_6");
+		control_medal ();
 	}
 	
 	// Update is called once per frame

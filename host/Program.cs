@@ -115,20 +115,25 @@ public static class Host {
 		return GameObject.Find(name) ?? Engine.Objects.FirstOrDefault(g => g.name == name);
 	}
 
+	/// <summary>A button calls the method on each of the object's scripts that has it, as a button with one listener each.</summary>
 	static void Click (GameObject target, string method) {
-		foreach (Component c in target.components) {
+		bool found = false;
+		foreach (Component c in target.components.ToList()) {
 			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
 			if (c is MonoBehaviour && m != null && m.DeclaringType != typeof(MonoBehaviour)) {
+				found = true;
 				try {
 					m.Invoke(c, null);
 				} catch (TargetInvocationException e) {
 					Console.WriteLine("error in " + c.GetType().Name + "." + method + ": " + e.InnerException.Message);
 				}
-				Step();
-				return;
 			}
 		}
-		Console.WriteLine("no method " + method + " on " + target.name);
+		if (found) {
+			Step();
+		} else {
+			Console.WriteLine("no method " + method + " on " + target.name);
+		}
 	}
 
 	static string Show (GameObject g) {

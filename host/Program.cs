@@ -61,16 +61,18 @@ public static class Host {
 			if (Enum.TryParse(w[1], out KeyCode key)) {
 				Input.keys.Add(key);
 				Step();
+				Step();
 			} else {
 				Console.WriteLine("no key " + w[1]);
 			}
 			break;
 		case "tap":
 			Input.mouseDown = true;
-			if (target != null) {
-				Engine.SendAll(target, "OnMouseDown");
-			}
-			Step();
+			Step(() => {
+				if (target != null) {
+					Engine.SendAll(target, "OnMouseDown");
+				}
+			});
 			break;
 		case "tilt":
 			Input.acceleration = new Vector3(float.Parse(w[1], CultureInfo.InvariantCulture), 0, 0);
@@ -82,9 +84,10 @@ public static class Host {
 				Console.WriteLine("no object " + w[2]);
 				return;
 			}
-			Engine.SendAll(target, "OnTriggerEnter2D", other.GetComponent<Collider2D>());
-			Engine.SendAll(target, "OnCollisionEnter2D", new Collision2D(other));
-			Step();
+			Step(() => {
+				Engine.SendAll(target, "OnTriggerEnter2D", other.GetComponent<Collider2D>());
+				Engine.SendAll(target, "OnCollisionEnter2D", new Collision2D(other));
+			});
 			break;
 		case "show":
 			Console.WriteLine(Show(target));
@@ -102,9 +105,9 @@ public static class Host {
 	}
 
 	/// <summary>One frame; when it loads a scene, one more, so that the new scene has started.</summary>
-	static void Step () {
+	static void Step (Action events = null) {
 		int loads = Engine.loads;
-		Engine.Frame();
+		Engine.Frame(events);
 		if (Engine.loads != loads) {
 			Engine.Frame();
 		}

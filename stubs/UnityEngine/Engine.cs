@@ -83,8 +83,11 @@ namespace UnityEngine {
 
 		internal static int Index { get { return names.IndexOf(scene); } }
 
-		/// <summary>One frame of 1/60 s: Start, Update, due Invokes, physics, then destroys and a scene load.</summary>
-		public static void Frame () {
+		/// <summary>
+		/// One frame of 1/60 s: Start, then the host's input and collision events, Update, due Invokes,
+		/// physics, and last the destroys and a scene load.
+		/// </summary>
+		public static void Frame (Action events = null) {
 			Time.deltaTime = FrameTime * Time.timeScale;
 			clock += Time.deltaTime;
 			Time.timeSinceLevelLoad += Time.deltaTime;
@@ -92,6 +95,7 @@ namespace UnityEngine {
 			foreach (GameObject g in now) {
 				Begin(g);
 			}
+			events?.Invoke();
 			foreach (GameObject g in now) {
 				foreach (Component c in g.components.ToList()) {
 					if (c is MonoBehaviour m && m.enabled && !g.gone && g.activeInHierarchy) {

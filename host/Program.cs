@@ -8,6 +8,8 @@ using UnityEngine;
 
 public static class Host {
 	static bool ready;
+	static readonly string[] commands = { "load", "wait", "click", "key", "tap", "tilt", "hit", "show", "list", "prefs" };
+	static readonly int[] counts = { 2, 2, 3, 2, 1, 2, 3, 2, 1, 1 };
 
 	public static void Main () {
 		Start("newhome");
@@ -33,9 +35,24 @@ public static class Host {
 			return;
 		}
 		Console.WriteLine("> " + line.Trim());
-		GameObject target = w.Length > 1 ? Find(w[1]) : null;
+		if (Array.IndexOf(commands, w[0]) < 0) {
+			Console.WriteLine("unknown command " + w[0]);
+			return;
+		}
+		int words = counts[Array.IndexOf(commands, w[0])];
+		if (w.Length < words || (w[0] != "tap" && w.Length > words)) {
+			Console.WriteLine("usage: see README.md");
+			return;
+		}
+		// show finds a hidden object too; the other commands only reach active ones.
+		GameObject target = w.Length < 2 ? null : w[0] == "show" ? Find(w[1]) : GameObject.Find(w[1]);
 		if (w.Length > 1 && target == null && w[0] != "load" && w[0] != "wait" && w[0] != "key" && w[0] != "tilt") {
 			Console.WriteLine("no object " + w[1]);
+			return;
+		}
+		float number = 0;
+		if ((w[0] == "wait" || w[0] == "tilt") && !float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number)) {
+			Console.WriteLine("not a number: " + w[1]);
 			return;
 		}
 		switch (w[0]) {
@@ -49,7 +66,7 @@ public static class Host {
 			}
 			break;
 		case "wait":
-			int frames = (int)Math.Round(float.Parse(w[1], CultureInfo.InvariantCulture) / Engine.FrameTime);
+			int frames = (int)Math.Round(number / Engine.FrameTime);
 			for (int i = 0; i < frames; i++) {
 				Step();
 			}
@@ -75,11 +92,11 @@ public static class Host {
 			});
 			break;
 		case "tilt":
-			Input.acceleration = new Vector3(float.Parse(w[1], CultureInfo.InvariantCulture), 0, 0);
+			Input.acceleration = new Vector3(number, 0, 0);
 			Step();
 			break;
 		case "hit":
-			GameObject other = Find(w[2]);
+			GameObject other = GameObject.Find(w[2]);
 			if (other == null) {
 				Console.WriteLine("no object " + w[2]);
 				return;
@@ -97,9 +114,6 @@ public static class Host {
 			break;
 		case "prefs":
 			Console.WriteLine(string.Join(" ", PlayerPrefs.All.Select(p => p.Key + "=" + p.Value)));
-			break;
-		default:
-			Console.WriteLine("unknown command " + w[0]);
 			break;
 		}
 	}

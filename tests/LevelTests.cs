@@ -15,6 +15,8 @@ public class LevelTests {
 		Assert.Equal("Level 1\nShoot all fruits: 0/5\nDifficulty: easy", Text("FruitText"));
 		Assert.Equal(" 1", Text("CoinText"));
 		Assert.Equal(0, Scale("next_bt"));
+		Assert.NotNull(GameObject.Find("fruit5"));
+		Assert.Null(GameObject.Find("fruit6"));
 		Hit(1, 4);
 		Assert.Equal("Level 1\nShoot all fruits: 4/5\nDifficulty: easy", Text("FruitText"));
 		Hit(5, 5);

@@ -273,6 +273,8 @@ public class RoundTests {
 		Assert.Null(GameObject.Find("rain"));
 		Assert.Equal(0, Scale("sun"));
 		Assert.False(Get("rainsound").GetComponent<AudioSource>().isPlaying);
+		Assert.Equal(new Color(0, 0, 0, 1), Get("shadow").GetComponent<SpriteRenderer>().color);
+		Assert.Equal(1, Scale("nui") + Scale("dua_hidden"));
 	}
 
 	[Fact]

@@ -28,19 +28,18 @@ namespace UnityEngine {
 			return !(a == b);
 		}
 		public override bool Equals (object o) {
-			return o is Object other ? this == other : o == null && !this;
+			return ReferenceEquals(this, o);
 		}
 		public override int GetHashCode () {
 			return base.GetHashCode();
 		}
 
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
-			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
+			GameObject source = original as GameObject;
 			if (!source) {
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			}
-			GameObject copy = Engine.Clone(source, position, rotation);
-			return original is Component c ? copy.GetComponent(c.GetType().Name) : copy;
+			return Engine.Clone(source, position, rotation);
 		}
 		public static void Destroy (Object o) {
 			if (o) {
@@ -48,8 +47,7 @@ namespace UnityEngine {
 			}
 		}
 		public static void DontDestroyOnLoad (Object o) {
-			GameObject go = o as GameObject ?? (o as Component)?.gameObject;
-			if (go) {
+			if (o is GameObject go) {
 				go.kept = true;
 			}
 		}

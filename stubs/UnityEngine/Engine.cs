@@ -18,7 +18,7 @@ namespace UnityEngine {
 		public const float FrameTime = 1f / 60f;
 		internal static List<GameObject> live = new List<GameObject>();
 		internal static List<Call> invokes = new List<Call>();
-		internal static List<Object> doomed = new List<Object>();
+		internal static List<GameObject> doomed = new List<GameObject>();
 		internal static double clock;
 		static readonly List<string> names = new List<string>();
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
@@ -97,12 +97,10 @@ namespace UnityEngine {
 			}
 			events?.Invoke();
 			foreach (GameObject g in now) {
+				// An object turned on during this frame starts before its first Update.
+				Begin(g);
 				foreach (Component c in g.components.ToList()) {
-					if (c is MonoBehaviour m && m.enabled && !g.gone && g.activeInHierarchy) {
-						if (!m.started) {
-							m.started = true;
-							Send(m, "Start");
-						}
+					if (c is MonoBehaviour m && m.started && m.enabled && !g.gone && g.activeInHierarchy) {
 						Send(m, "Update");
 					}
 				}
@@ -122,13 +120,8 @@ namespace UnityEngine {
 					g.transform.position += (Vector3)body.velocity * Time.deltaTime;
 				}
 			}
-			foreach (Object o in doomed.ToList()) {
-				if (o is GameObject g) {
-					Forget(g);
-				} else if (o is Component c) {
-					c.gameObject.components.Remove(c);
-					c.gone = true;
-				}
+			foreach (GameObject g in doomed.ToList()) {
+				Forget(g);
 			}
 			doomed.Clear();
 			live.RemoveAll(g => g.gone);

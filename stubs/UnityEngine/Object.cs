@@ -42,8 +42,8 @@ namespace UnityEngine {
 			return Engine.Clone(source, position, rotation);
 		}
 		public static void Destroy (Object o) {
-			if (o) {
-				Engine.doomed.Add(o);
+			if (o is GameObject g && g) {
+				Engine.doomed.Add(g);
 			}
 		}
 		public static void DontDestroyOnLoad (Object o) {

@@ -57,12 +57,9 @@ public static class Host {
 		}
 		switch (w[0]) {
 		case "load":
-			if (Engine.Exists(w[1])) {
-				Engine.Load(w[1]);
+			if (Engine.Load(w[1])) {
 				Engine.LoadPending();
 				Engine.Frame();
-			} else {
-				Console.WriteLine("no scene " + w[1]);
 			}
 			break;
 		case "wait":

@@ -61,16 +61,14 @@ namespace UnityEngine {
 			return go;
 		}
 
-		public static bool Exists (string scene) {
-			return builders.ContainsKey(scene);
-		}
-
-		internal static void Load (string name) {
+		/// <summary>Asks for a scene at the end of the frame; an unknown one prints a line and is false.</summary>
+		internal static bool Load (string name) {
 			if (!builders.ContainsKey(name)) {
 				Console.WriteLine("no scene " + name);
-				return;
+				return false;
 			}
 			pending = name;
+			return true;
 		}
 
 		internal static void Load (int index) {

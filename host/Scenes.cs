@@ -115,7 +115,11 @@ static class Scenes {
 	static void shop () {
 		// prev hides the themes first, so that buycontroll can then open the tab that was kept.
 		O("shop", typeof(prev), typeof(buycontroll), typeof(sumcoin));
-		Each("themes1 themes2 items1 items2 r40 r70 r100 t60 t90 t120 t150 nb rain50 b1 b2 b3 b4 b5 b6 b7 b_try buy2");
+		Each("themes1 themes2 items1 items2 r40 r70 t60 t90 t150 nb b1 b2 b3 b4 b7 b_try buy2");
+		// The best-score gates open these.
+		foreach (string n in new[] { "r100", "t120", "rain50", "b5", "b6" }) {
+			Shut(n);
+		}
 		Each("yeucauten100 yeucautime120 yeucauspeed4 yeucaubom100 yeucaufruit2");
 		O("sumcoin", typeof(Text));
 		O("buy75", typeof(buy75));
@@ -202,17 +206,18 @@ static class Scenes {
 			P("coinbubble", typeof(coin_in), typeof(Rigidbody2D)).Set("coidroi", coidroi),
 		};
 		O("spawner", typeof(fruit_controll))
-			.Set("traicay_classic", new[] { fruit, pumpkin }).Set("traicay", new[] { fruit, pumpkin }).Set("bubble", new[] { bubble, pumpkin })
+			.Set("traicay_classic", new[] { fruit, pumpkin, bomb }).Set("traicay", new[] { fruit, pumpkin, bomb }).Set("bubble", new[] { bubble, pumpkin, bomb })
 			.Set("fruit_cha", new[] { fruit }).Set("acc", new[] { fruit }).Set("acc2", new[] { fruit })
-			.Set("traicay_tap", new[] { tapfruit, bomb }).Set("bubble_tap", new[] { tapbubble, bomb }).Set("ba", new[] { balloon })
+			.Set("traicay_tap", new[] { tapfruit, bomb }).Set("bubble_tap", new[] { tapbubble, bomb }).Set("ba", new[] { balloon, bomb })
 			.Set("bubble_frantic", new[] { frantic }).Set("bubble_frantic_ma", new[] { frantic })
 			.Set("bubble_item", items).Set("bubble_item_ma", items);
 		GameObject bow = Bow(arrow, typeof(hiddenbow));
 		O("gun2", typeof(gun2)).Set("arrow", arrow).Under(bow);
 		O("gun3", typeof(gun3)).Set("arrow", arrow).Under(bow);
 		O("HandParent", typeof(hand));
-		Each("bomplus arrowpanel sun scen_halo snowmod");
-		O("taptaptap", typeof(taptaptap));
+		Each("bomplus arrowpanel sun snowmod");
+		Shut("scen_halo");
+		Shut("taptaptap", typeof(taptaptap));
 		O("FX_Rain", typeof(ParticleEmitter));
 		O("rain", typeof(rain_control)).Set("rainsound", O("rainsound", typeof(AudioSource)).GetComponent<AudioSource>());
 		O("hud", typeof(score), typeof(guiScore), typeof(coin), typeof(timer), typeof(ten), typeof(cover_text));
@@ -247,10 +252,12 @@ static class Scenes {
 		Shut("next_bt");
 		Shut("coin_ko");
 		Notices("hetgio_noti hetten_noti hetbom_noti complete_noti");
-		// Each level's layout holds as many fruits as its goal, read from the level panel's own table.
+		// Each level's layout holds as many fruits as its goal, read from the level panel's own table,
+		// and one bomb beside them.
 		var goals = new control_levelpanel();
 		var man = new GameObject[146];
 		GameObject[] fx = Effects();
+		GameObject blast = Effect("blast");
 		for (int i = 0; i < man.Length; i++) {
 			goals.level_now = i;
 			goals.score_Goal = 0;
@@ -259,6 +266,7 @@ static class Scenes {
 			for (int f = 1; f <= goals.score_Goal; f++) {
 				Fruit("fruit" + f, fx).Under(man[i]).transform.position = new Vector3(f % 8 - 4, f / 8 - 4, 0);
 			}
+			P("bomb", typeof(tapbom)).Set("blast", blast).Under(man[i]).transform.position = new Vector3(5, 0, 0);
 		}
 		O("spawner", typeof(fruit_control2)).Set("man", man);
 		Bow(Arrow(), typeof(hiddenbow));
@@ -275,7 +283,7 @@ static class Scenes {
 	static void tournament () {
 		// No collisions are simulated here: the player stands on chanduoi with no gravity until
 		// character_move's death gives it gravity and it falls through.
-		O("player", typeof(character_move), typeof(Rigidbody2D)).GetComponent<Rigidbody2D>().gravityScale = 0;
+		O("player", typeof(character_move), typeof(Rigidbody2D), typeof(Collider2D)).GetComponent<Rigidbody2D>().gravityScale = 0;
 		O("chanduoi", typeof(chanduoi), typeof(Collider2D));
 		O("chantren", typeof(Collider2D));
 		O("BGLooper", typeof(Collider2D));

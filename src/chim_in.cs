@@ -24,7 +24,7 @@ public class chim_in : MonoBehaviour {
 			AudioSource.PlayClipAtPoint(au_bom, Vector3.zero);
 			Invoke("onActive",5);
 			// The kill count is saved on every hit, so it persists even if the round ends early.
-			countChim = countChim + 1;
+			countChim = PlayerPrefs.GetInt ("countchim") + 1;
 			PlayerPrefs.SetInt ("countchim", countChim);
 		}
 	}

@@ -45,12 +45,14 @@ public class LevelTests {
 		Assert.Equal(4, PlayerPrefs.GetInt("levelnow"));
 	}
 
-	[Fact]
-	public void Running_out_of_time_loses_with_the_fail_sound_once_and_the_goal_and_score () {
+	[Theory]
+	[InlineData("wait 35", "hetgio_noti")]
+	[InlineData("tap bomb", "hetbom_noti")]
+	public void Running_out_of_time_or_the_bomb_loses_with_the_fail_sound_once_and_the_goal_and_score (string end, string notice) {
 		New("play", "levelnow 9", "levelfull 12");
 		Hit(1, 2);
-		Do("wait 35");
-		Assert.Equal("on_noti", Trigger("hetgio_noti"));
+		Do(end, "wait 1");
+		Assert.Equal("on_noti", Trigger(notice));
 		Assert.Equal(1, Scale("panel"));
 		Assert.Equal("25", Text("BestText"));
 		Assert.Equal("2", Text("ScoreText"));
@@ -160,6 +162,8 @@ public class LevelTests {
 		Assert.Null(GameObject.Find("birdlow"));
 		Assert.Equal(0, Get("arrow(Clone)").transform.localScale.x);
 		Assert.Equal(3, PlayerPrefs.GetInt("countchim"));
+		Do("tap", "hit birdhigh arrow(Clone)");
+		Assert.Equal(4, PlayerPrefs.GetInt("countchim"));
 		Do("wait 1");
 		Assert.True(Get("chimdead(Clone)").transform.position.y < -4);
 		Do("wait 4");

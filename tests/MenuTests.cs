@@ -121,6 +121,7 @@ public class MenuTests {
 		Assert.Equal(0, Scale("yeucaufruit2"));
 		Assert.Equal(0, Scale("yeucautime120"));
 		Assert.Equal(1, Scale("yeucauspeed4"));
+		Assert.Equal(new float[] { 1, 1, 1, 0, 0 }, new[] { "r100", "t120", "b6", "rain50", "b5" }.Select(Scale));
 		Assert.Null(GameObject.Find("t60"));
 		Assert.Null(GameObject.Find("buya2"));
 		Assert.Null(GameObject.Find("buya3"));

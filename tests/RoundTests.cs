@@ -6,13 +6,11 @@ using static Play;
 public class RoundTests {
 	[Fact]
 	public void A_classic_round_scores_hits_and_ends_when_time_runs_out () {
-		New("gameplay1", "mode 1", "gun 3", "try 1", "best 0");
-		Do("wait 0.6");
-		Assert.True(Count("fruit(Clone)") + Count("pumpkin(Clone)") >= 3);
+		Rounds.Until(() => GameObject.Find("fruit(Clone)"), "gameplay1", "mode 1", "gun 3", "try 1", "best 0");
 		Do("tap");
 		Assert.Equal(3, Count("arrow(Clone)"));
 		Assert.Equal(24, ten._ten);
-		Do(GameObject.Find("fruit(Clone)") ? "hit fruit(Clone) arrow(Clone)" : "hit pumpkin(Clone) arrow(Clone)");
+		Do("hit fruit(Clone) arrow(Clone)");
 		Assert.Equal("1", Text("ScoreText"));
 		Assert.Equal(1, Scale("new"));
 		Do("wait 35");
@@ -35,9 +33,7 @@ public class RoundTests {
 	[InlineData(6, "balloon(Clone)", true, " 3")]
 	[InlineData(10, "fruit(Clone) pumpkin(Clone)", true, " 999")]
 	public void Each_mode_throws_its_own_things_with_its_own_bombs (int mode, string things, bool bow, string bombs) {
-		New("gameplay1", "mode " + mode);
-		Do("wait 0.6");
-		Assert.True(things.Split(' ').Sum(Count) > 0);
+		Rounds.Until(() => things.Split(' ').Sum(Count) > 0, "gameplay1", "mode " + mode);
 		Assert.Equal(bow, GameObject.Find("Bow") != null);
 		Assert.Equal(bombs, Text("CoinText"));
 		Assert.Equal(mode == 2 ? 0 : 1, Scale("sun"));
@@ -182,6 +178,21 @@ public class RoundTests {
 		Assert.NotNull(GameObject.Find("HandParent"));
 		Do("tap");
 		Assert.Null(GameObject.Find("HandParent"));
+	}
+
+	[Fact]
+	public void In_an_arrow_mode_the_round_ends_when_its_bombs_are_tapped () {
+		New("gameplay1", "mode 2", "bom 0");
+		score.addScore();
+		guiScore.addScore();
+		for (int i = 0; i < 250 && !coin.hetbom(); i++) {
+			Do(GameObject.Find("bomb(Clone)") ? "tap bomb(Clone)" : "wait 0.1");
+		}
+		Do("wait 0.1");
+		Assert.Equal("on_noti", Trigger("hetbom_noti"));
+		Assert.Null(Trigger("hetgio_noti"));
+		Assert.Null(GameObject.Find("spawner"));
+		Assert.Equal(1, PlayerPrefs.GetInt("best_2"));
 	}
 
 	[Fact]

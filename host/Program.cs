@@ -136,11 +136,7 @@ public static class Host {
 			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
 			if (c is MonoBehaviour && m != null && m.DeclaringType != typeof(MonoBehaviour)) {
 				found = true;
-				try {
-					m.Invoke(c, null);
-				} catch (TargetInvocationException e) {
-					Console.WriteLine("error in " + c.GetType().Name + "." + method + ": " + e.InnerException.Message);
-				}
+				Engine.Send(c, method);
 			}
 		}
 		if (found) {

@@ -181,12 +181,12 @@ static class Scenes {
 		GameObject arrow = Arrow();
 		GameObject[] fx = Effects();
 		GameObject fruit = Fruit("fruit", fx, typeof(Rigidbody2D));
-		GameObject pumpkin = P("pumpkin", typeof(pumpkin), typeof(Rigidbody2D), typeof(Collider2D)).Set("blast", Effect("blast"));
+		GameObject pumpkin = P("pumpkin", typeof(pumpkin), typeof(Rigidbody2D), typeof(Collider2D)).Set("blast", fx[0]);
 		GameObject bubble = Fruit("bubble", fx, typeof(Rigidbody2D));
 		GameObject tapfruit = P("tapfruit", typeof(ontap), typeof(Rigidbody2D))
-			.Set("blast", Effect("blast")).Set("s1", Effect("s1", typeof(Rigidbody2D))).Set("s2", Effect("s2", typeof(Rigidbody2D)));
-		GameObject tapbubble = P("tapbubble", typeof(ontap), typeof(Rigidbody2D)).Set("blast", Effect("blast"));
-		GameObject bomb = P("bomb", typeof(tapbom), typeof(Rigidbody2D)).Set("blast", Effect("blast"));
+			.Set("blast", fx[0]).Set("s1", fx[2]).Set("s2", fx[3]);
+		GameObject tapbubble = P("tapbubble", typeof(ontap), typeof(Rigidbody2D)).Set("blast", fx[0]);
+		GameObject bomb = P("bomb", typeof(tapbom), typeof(Rigidbody2D)).Set("blast", fx[0]);
 		GameObject balloon = Fruit("balloon", fx, typeof(Rigidbody2D), typeof(hiddenba));
 		// Balloons rise: their gravity is turned the other way.
 		balloon.GetComponent<Rigidbody2D>().gravityScale = -0.5f;
@@ -257,7 +257,6 @@ static class Scenes {
 		var goals = new control_levelpanel();
 		var man = new GameObject[146];
 		GameObject[] fx = Effects();
-		GameObject blast = Effect("blast");
 		for (int i = 0; i < man.Length; i++) {
 			goals.level_now = i;
 			goals.score_Goal = 0;
@@ -266,7 +265,7 @@ static class Scenes {
 			for (int f = 1; f <= goals.score_Goal; f++) {
 				Fruit("fruit" + f, fx).Under(man[i]).transform.position = new Vector3(f % 8 - 4, f / 8 - 4, 0);
 			}
-			P("bomb", typeof(tapbom)).Set("blast", blast).Under(man[i]).transform.position = new Vector3(5, 0, 0);
+			P("bomb", typeof(tapbom)).Set("blast", fx[0]).Under(man[i]).transform.position = new Vector3(5, 0, 0);
 		}
 		O("spawner", typeof(fruit_control2)).Set("man", man);
 		Bow(Arrow(), typeof(hiddenbow));

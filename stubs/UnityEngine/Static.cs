@@ -68,7 +68,7 @@ namespace UnityEngine {
 			values[key] = value;
 			string file = Environment.GetEnvironmentVariable("PLAYERPREFS");
 			if (!string.IsNullOrEmpty(file)) {
-				File.WriteAllLines(file, values.OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + " " + p.Value));
+				File.WriteAllLines(file, All.Select(p => p.Key + " " + p.Value));
 			}
 		}
 

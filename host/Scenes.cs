@@ -208,7 +208,7 @@ static class Scenes {
 		O("spawner", typeof(fruit_controll))
 			.Set("traicay_classic", new[] { fruit, pumpkin, bomb }).Set("traicay", new[] { fruit, pumpkin, bomb }).Set("bubble", new[] { bubble, pumpkin, bomb })
 			.Set("fruit_cha", new[] { fruit }).Set("acc", new[] { fruit }).Set("acc2", new[] { fruit })
-			.Set("traicay_tap", new[] { tapfruit, bomb }).Set("bubble_tap", new[] { tapbubble, bomb }).Set("ba", new[] { balloon, bomb })
+			.Set("traicay_tap", new[] { tapfruit, bomb }).Set("bubble_tap", new[] { tapbubble, bomb }).Set("ba", new[] { balloon })
 			.Set("bubble_frantic", new[] { frantic }).Set("bubble_frantic_ma", new[] { frantic })
 			.Set("bubble_item", items).Set("bubble_item_ma", items);
 		GameObject bow = Bow(arrow, typeof(hiddenbow));

@@ -33,7 +33,16 @@ public class RoundTests {
 	[InlineData(6, "balloon(Clone)", true, " 3")]
 	[InlineData(10, "fruit(Clone) pumpkin(Clone)", true, " 999")]
 	public void Each_mode_throws_its_own_things_with_its_own_bombs (int mode, string things, bool bow, string bombs) {
-		Rounds.Until(() => things.Split(' ').Sum(Count) > 0, "gameplay1", "mode " + mode);
+		if (mode == 6) {
+			// A balloon comes each second from 0.3 s; a throw that yields none fails here.
+			New("gameplay1", "mode 6");
+			Do("wait 0.4");
+			Assert.Equal(1, Count(things));
+			Do("wait 1");
+			Assert.Equal(2, Count(things));
+		} else {
+			Rounds.Until(() => things.Split(' ').Sum(Count) > 0, "gameplay1", "mode " + mode);
+		}
 		Assert.Equal(bow, GameObject.Find("Bow") != null);
 		Assert.Equal(bombs, Text("CoinText"));
 		Assert.Equal(mode == 2 ? 0 : 1, Scale("sun"));

@@ -264,7 +264,7 @@ public class fruit_controll : MonoBehaviour {
 				}
 				for (byte loop = 0; loop < Random.Range(1, 4); loop++)
 				{
-				throwForce = new Vector2(Random.Range(-5f, 2.5f), Random.Range(12, 14 ));
+				throwForce = new Vector2(Random.Range(-5f, -2.5f), Random.Range(12, 14 ));
 				GameObject temp = Instantiate(bubble[Random.Range(0, bubble.Length)], new Vector3(9, Random.Range(-4, 0 ), 0), Quaternion.identity) as GameObject;
 				temp.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
 				}

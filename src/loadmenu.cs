@@ -62,12 +62,12 @@ public class loadmenu : MonoBehaviour {
 		Application.OpenURL("https://privacypolicies.com/privacy/view/00000000000000000000000000000000");
 	}
 	void Update(){
-		// isset picks what Escape does: 0 opens the exit panel and 1 closes the open panel. GetKey
-		// fires every frame while the key is held.
-		if (Input.GetKey (KeyCode.Escape) && isset == 0) {
+		// isset picks what Escape does: 0 opens the exit panel and 1 closes the open panel. GetKeyDown
+		// fires once a press, so a held key neither closes nor opens a panel again.
+		if (Input.GetKeyDown (KeyCode.Escape) && isset == 0) {
 			exit ();
 		}
-		if (Input.GetKey (KeyCode.Escape) && isset == 1) {
+		else if (Input.GetKeyDown (KeyCode.Escape) && isset == 1) {
 			cont ();
 		}
 	}
@@ -142,6 +142,7 @@ public class loadmenu : MonoBehaviour {
 		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.lorretor.BallonsShooter");
 	}
 	public void exit(){
+		isset = 1;
 		GameObject.Find ("homescene").transform.localScale = new Vector3 (0f, 0f, 0f);
 		GameObject.Find ("exit_panel").transform.localScale = new Vector3 (1f, 1f, 1f);
 	}
@@ -151,11 +152,13 @@ public class loadmenu : MonoBehaviour {
 		GameObject.Find ("setting_panel").transform.localScale = new Vector3 (1f, 1f, 1f);
 	}
 	public void cont(){
-		// isset is cleared after 0.3 s, not at once, so a held Escape is not read as a new exit
-		// request on the next frame.
+		// isset is cleared after 0.3 s, not at once, so a quick second Escape is not read as a new
+		// exit request. It closes whichever panel is open: exit, settings or info.
 		Invoke ("setis", 0.3f);
 		GameObject.Find ("homescene").transform.localScale = new Vector3 (1f, 1f, 1f);
 		GameObject.Find ("exit_panel").transform.localScale = new Vector3 (0f, 0f, 0f);
+		GameObject.Find ("setting_panel").transform.localScale = new Vector3 (0f, 0f, 0f);
+		GameObject.Find ("info_panel").transform.localScale = new Vector3 (0f, 0f, 0f);
 	}
 	public void info(){
 		

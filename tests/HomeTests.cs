@@ -26,6 +26,18 @@ public class HomeTests {
 		Do("click menu cont");
 		Assert.Equal(0, Scale("exit_panel"));
 		Assert.Equal(1, Scale("homescene"));
+		Do("wait 0.5", "click menu setting", "key Escape");
+		Assert.Equal(0, Scale("setting_panel"));
+		Assert.Equal(1, Scale("homescene"));
+	}
+
+	[Fact]
+	public void The_hard_mark_shows_again_when_the_easy_best_flag_is_cleared () {
+		New("newhome", "best_easy 1");
+		Assert.Equal(0, Scale("hard"));
+		PlayerPrefs.SetInt("best_easy", 0);
+		Do("wait 0.1");
+		Assert.Equal(1, Scale("hard"));
 	}
 
 	[Fact]

@@ -24,6 +24,10 @@ namespace UnityEngine {
 		public static bool GetKey (KeyCode key) {
 			return keys.Contains(key);
 		}
+		/// <summary>A key here lasts one frame, so it is down in the frame that holds it.</summary>
+		public static bool GetKeyDown (KeyCode key) {
+			return keys.Contains(key);
+		}
 		public static bool GetMouseButtonDown (int button) {
 			return button == 0 && mouseDown;
 		}

@@ -240,7 +240,7 @@ public class RoundTests {
 	[Fact]
 	public void A_saw_scores_like_an_arrow_and_every_weapon_goes_when_the_round_ends () {
 		string weapon = null;
-		for (int tries = 0; tries < 30 && (weapon == null || Get(weapon).tag != "saw"); tries++) {
+		for (int tries = 0; tries < 30 && (weapon == null || Get(weapon).tag != "saw" || !(GameObject.Find("fruit(Clone)")?.transform.position.y > -5)); tries++) {
 			Rounds.Until(() => GameObject.Find("frantic(Clone)") && GameObject.Find("fruit(Clone)"), "gameplay1", "mode 1");
 			Do("tap", "hit frantic(Clone) arrow(Clone)");
 			weapon = Weapon();

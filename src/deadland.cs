@@ -23,7 +23,6 @@ public class deadland : MonoBehaviour {
 	}
 
 	public static bool isDead() {
-		bool on = true;
-		return dead == on;
+		return dead;
 	}
 }

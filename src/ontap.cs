@@ -36,7 +36,7 @@ public class ontap : MonoBehaviour {
 		AudioSource.PlayClipAtPoint( slash, Vector3.zero );
 		
 		if (blast) {
-			GameObject c = Instantiate (blast, gameObject.transform.position, gameObject.transform.localRotation) as GameObject;
+			Instantiate (blast, gameObject.transform.position, gameObject.transform.localRotation);
 		}
 		// Both halves are required. Integer Random.Range excludes its max, so the left half gets x
 		// -3 or -2, the right half 1 or 2, and both get y 4 or 5.

@@ -26,7 +26,7 @@ public class pumpkin : MonoBehaviour {
 		if (collider.gameObject.tag == "arrowhead") {
 			AudioSource.PlayClipAtPoint( no, Vector3.zero );
 			if (blast) {
-				GameObject a = Instantiate( blast, collider.gameObject.transform.position, collider.gameObject.transform.localRotation) as GameObject;
+				Instantiate( blast, collider.gameObject.transform.position, collider.gameObject.transform.localRotation);
 
 			}
 			score.addScore();

@@ -31,7 +31,7 @@ public class tapbom : MonoBehaviour {
 	{
 		AudioSource.PlayClipAtPoint( no, Vector3.zero );
 		if (blast) {
-			GameObject c = Instantiate (blast, gameObject.transform.position, gameObject.transform.localRotation) as GameObject;
+			Instantiate (blast, gameObject.transform.position, gameObject.transform.localRotation);
 		}
 		// Vibrates only when the stored "vibrate" flag is exactly 1.
 		if (vibrate == 1) {

@@ -8,8 +8,6 @@ public class nui_scene : MonoBehaviour {
 
 	// Use this for initialization
 	public int i;
-	public nui_scene(){
-	}
 	void Start () {
 		// The int Range leaves out 11, so i is 0 to 10: this object hides 5 times in 11 and
 		// dua_hidden 6 times in 11.

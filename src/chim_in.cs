@@ -17,7 +17,7 @@ public class chim_in : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D collider){
 		if (collider.gameObject.tag == "arrowhead") {
-			Instantiate((chimdead), gameObject.transform.position, gameObject.transform.localRotation);
+			Instantiate(chimdead, gameObject.transform.position, gameObject.transform.localRotation);
 			gameObject.SetActive(false);
             // Shrinks the arrow to zero scale instead of destroying it.
             collider.transform.localScale = new Vector3 (0, 0, 0);

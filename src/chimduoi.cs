@@ -10,7 +10,7 @@ public class chimduoi : MonoBehaviour {
 	void Update () {
 
         // thanhv * g gives a negative x speed: 0.3 * -9.8 = -2.94 units per second to the left.
-        transform.position += Vector3.right*thanhv * (g) * Time.deltaTime;
+        transform.position += Vector3.right*thanhv * g * Time.deltaTime;
 	}
 	void OnTriggerEnter2D(Collider2D collider){
 		// On reaching the looper, spawns a random low bird at x = 8, y in [-4, -0.5), and removes

@@ -9,7 +9,7 @@ public class chimtren : MonoBehaviour {
 	}
 	void Update () {
         // Same leftward drift as chimduoi, -2.94 units per second.
-        transform.position += Vector3.right*thanhv * (g) * Time.deltaTime;
+        transform.position += Vector3.right*thanhv * g * Time.deltaTime;
 		// Past x = -10 it is moved to y = 20, out of view.
 		if(gameObject.transform.position.x < -10){
 			setY(20);

@@ -15,7 +15,7 @@ public class chumten_in : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D collider){
 		if (collider.gameObject.tag == "arrowhead") {
 			AudioSource.PlayClipAtPoint(au_ten, Vector3.zero);
-			Instantiate((chumten_roi), gameObject.transform.position, gameObject.transform.localRotation);
+			Instantiate(chumten_roi, gameObject.transform.position, gameObject.transform.localRotation);
 			gameObject.SetActive(false);
 			ten.addTen();
 			Invoke("onActive",2);

@@ -16,7 +16,7 @@ public class clock_in : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D collider){
 		if (collider.gameObject.tag == "arrowhead") {
 			AudioSource.PlayClipAtPoint(au_time, Vector3.zero);
-			Instantiate((coidroi), gameObject.transform.position, gameObject.transform.localRotation);
+			Instantiate(coidroi, gameObject.transform.position, gameObject.transform.localRotation);
 			gameObject.SetActive(false);
 			timer.addTime();
 			// Invoke still runs on an inactive object, which is why the pickup can turn itself

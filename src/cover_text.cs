@@ -45,7 +45,7 @@ public class cover_text : MonoBehaviour
 	// & and && bind tighter than ||, so each coin threshold pairs with its own item check. Any
 	// true pair, or 2000+ coins, shows the shop hint.
 	if (sumcoin >= 250 && bomadd == 0 || (sumcoin >= 250 && heavy == 0) || (sumcoin >= 500 & bomadd <= 5 || sumcoin >= 1000 & tenadd == 0 || (sumcoin >= 1000 && timeadd == 0 || (sumcoin >= 1000 && speedadd == 0 || sumcoin >= 2000)))) {
-			overText.text = ("Go shop to unlock \nmore items !");
+			overText.text = "Go shop to unlock \nmore items !";
 		}
 			
 	}

@@ -88,7 +88,7 @@ public class score : MonoBehaviour {
 	/// </summary>
 	public static void truScore() {
 
-		if (score._score > 0) {
+		if (_score > 0) {
 			_score--;
 		}
 		

@@ -20,8 +20,8 @@ public class control_levelpanel : MonoBehaviour {
 
 	private AudioSource au;
 
-	private AdmobMIRETRA_Interstitial y;
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA_Interstitial interstitial;
+	private AdmobMIRETRA banner;
 
 	/// <summary>
 	/// Static, so it survives scene reloads. It starts at 2 and Awake adds 1, so the first finished
@@ -40,10 +40,10 @@ public class control_levelpanel : MonoBehaviour {
 	void Start () {
 	    // GameObject.Find returns null when no object has this name, so the scene must contain it
 	    // or this line throws.
-	    x = GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA") as AdmobMIRETRA;
-		x.hideBanner();
+	    banner = GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA") as AdmobMIRETRA;
+		banner.hideBanner();
 
-		y = GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial") as AdmobMIRETRA_Interstitial;
+		interstitial = GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial") as AdmobMIRETRA_Interstitial;
 
 		temp = 0;
 		temp2 = 0;
@@ -141,17 +141,17 @@ public class control_levelpanel : MonoBehaviour {
 		}
 
 		if (coin.hetbom() || timer.hetGio() || ten.hetTen() || score.returnscore() == score_Goal) {
-			x.showBanner();
+			banner.showBanner();
 			// Because _counter resets to 0, at most one interstitial shows per scene load, even
 			// though this runs every frame.
 			if (_counter >= 3) {
-				y.showInterstitial();
+				interstitial.showInterstitial();
 				_counter = 0;
 			}
 		}
 	}
 	private void showInter() {
-		y.showInterstitial();
+		interstitial.showInterstitial();
 	}
 
 	public void set_complete() {
@@ -190,8 +190,7 @@ public class control_levelpanel : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Adds a random coin reward to the saved total. The local x hides the ad field x inside this
-	/// method.
+	/// Adds a random coin reward to the saved total.
 	/// </summary>
 	public void setthuong() {
 		int x = PlayerPrefs.GetInt("sumcoin");

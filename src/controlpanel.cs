@@ -16,8 +16,8 @@ public class controlpanel : MonoBehaviour
 	public int temp;
 	public int temp2;
 
-	private AdmobMIRETRA_Interstitial y;
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA_Interstitial interstitial;
+	private AdmobMIRETRA banner;
 
 	public int tem;
 	public float t;
@@ -41,10 +41,10 @@ public class controlpanel : MonoBehaviour
 		_counter++;
 	}
 	void Start () {
-	    x = GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA") as AdmobMIRETRA;
-		x.hideBanner();
+	    banner = GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA") as AdmobMIRETRA;
+		banner.hideBanner();
 
-		y = GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial") as AdmobMIRETRA_Interstitial;
+		interstitial = GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial") as AdmobMIRETRA_Interstitial;
 
 		show = 2;
 		// The 0.5 s window between time1 and time2 forces an interstitial at game over through j.
@@ -72,7 +72,7 @@ public class controlpanel : MonoBehaviour
 	}
 
 	private void showInter() {
-		y.showInterstitial();
+		interstitial.showInterstitial();
 	}
 
 	// Update is called once per frame
@@ -88,10 +88,10 @@ public class controlpanel : MonoBehaviour
 
 
 		if (timer.hetGio() || ten.hetTen() || coin.hetbom()) {
-				x.showBanner();
+				banner.showBanner();
 				if (_counter >= show || j == 1)
 					{
-					y.showInterstitial();
+					interstitial.showInterstitial();
 					_counter = 0;
 					j = 0;
 					t = 0;

@@ -1,11 +1,11 @@
 using UnityEngine;
 
 public class pause_bt : MonoBehaviour {
-	AdmobMIRETRA x;
+	AdmobMIRETRA banner;
 	// Use this for initialization
 	void Start () {
 		// Needs a scene object named AdmobMIRETRA, or later calls fail.
-		x = GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA") as AdmobMIRETRA;
+		banner = GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA") as AdmobMIRETRA;
 	}
 	
 	// Update is called once per frame
@@ -19,7 +19,7 @@ public class pause_bt : MonoBehaviour {
 	public void pause_click(){
 
 		Time.timeScale = 0f;
-		x.showBanner ();
+		banner.showBanner ();
 
 		}
 

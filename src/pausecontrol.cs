@@ -1,14 +1,14 @@
 using UnityEngine;
 
 public class pausecontrol : MonoBehaviour {
-	AdmobMIRETRA x;
+	AdmobMIRETRA banner;
 	// Use this for initialization
 	void Start () {
 
 		// Resets time on scene load so a pause from a previous scene does not carry over.
 		Time.timeScale = 1;
 		gameObject.transform.localScale=new Vector3(0,0,0);
-		x = GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA") as AdmobMIRETRA;
+		banner = GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA") as AdmobMIRETRA;
 
 	}
 	
@@ -31,7 +31,7 @@ public class pausecontrol : MonoBehaviour {
 
 	public void resume(){
 		Time.timeScale = 1f;
-		x.hideBanner ();
+		banner.hideBanner ();
 		
 	}
 

@@ -86,9 +86,9 @@ public class new_buycontroll : MonoBehaviour {
 		if (your_coin >= 500) {
 			your_coin = your_coin - 500;
 			PlayerPrefs.SetInt ("sumcoin", your_coin);
-			int countarrow = PlayerPrefs.GetInt ("timeadd");
-			countarrow = countarrow + 5;
-			PlayerPrefs.SetInt ("timeadd", countarrow);
+			int counttime = PlayerPrefs.GetInt ("timeadd");
+			counttime = counttime + 5;
+			PlayerPrefs.SetInt ("timeadd", counttime);
 			Application.LoadLevel(Application.loadedLevel);
 		}
 	}
@@ -96,9 +96,9 @@ public class new_buycontroll : MonoBehaviour {
 		if (your_coin >= 500) {
 			your_coin = your_coin - 500;
 			PlayerPrefs.SetInt ("sumcoin", your_coin);
-			int countarrow = PlayerPrefs.GetInt ("bom");
-			countarrow++;
-			PlayerPrefs.SetInt ("bom", countarrow);
+			int countbomb = PlayerPrefs.GetInt ("bom");
+			countbomb++;
+			PlayerPrefs.SetInt ("bom", countbomb);
 			Application.LoadLevel(Application.loadedLevel);
 		}
 	}
